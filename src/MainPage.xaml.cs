@@ -30,8 +30,8 @@ namespace TruthorDare_1._1
         {
             try
             {
-                // An empty text box gives 0 here, not an exception, so the "less than 1" check
-                // below catches it.
+                // An empty text box throws here, as letters do, and the catch below shows the
+                // message.
                 noplay = Convert.ToInt32(textBox1.Text);
                 if (noplay < 1)
                 {

@@ -32,6 +32,19 @@ namespace TruthorDare.Tests
             return output.ToString();
         }
 
+        void SetPlayers(string count)
+        {
+            Named<TextBox>("textBox1").Type(count);
+            Tap("button1");
+        }
+
+        void AssertTurnOpen(bool open)
+        {
+            Assert.Equal(open, Named<RadioButton>("radioButton1").IsEnabled);
+            Assert.Equal(open, Named<RadioButton>("radioButton2").IsEnabled);
+            Assert.Equal(open, Named<Button>("button5").IsEnabled);
+        }
+
         [Fact]
         public void LaunchShowsTheMainPageWithPlayDisabled()
         {
@@ -47,6 +60,95 @@ namespace TruthorDare.Tests
         public void AFailedNavigationEndsTheApp()
         {
             Assert.Throws<InvalidOperationException>(() => app.RootFrame.Navigate(new Uri("/Missing.xaml", UriKind.Relative)));
+        }
+    
+        [Fact]
+        public void SetWithAWholeNumberLocksTheBoxAndEnablesPlay()
+        {
+            SetPlayers("3");
+            Assert.True(Named<TextBox>("textBox1").IsReadOnly);
+            Assert.True(Named<Button>("button3").IsEnabled);
+        }
+
+        [Fact]
+        public void SetWithoutAValidNumberAsksForOne()
+        {
+            // "", "abc" and a number too large for an int throw; 0 and -2 are less than 1.
+            foreach (var count in new[] { "", "abc", "99999999999", "0", "-2" })
+            {
+                Named<TextBox>("textBox1").Type(count);
+                Assert.Equal("Please enter a valid number " + Environment.NewLine, Tap("button1"));
+                Assert.False(Named<TextBox>("textBox1").IsReadOnly);
+                Assert.False(Named<Button>("button3").IsEnabled);
+            }
+        }
+
+        [Fact]
+        public void PlayDrawsAPlayerAndOpensANewTurn()
+        {
+            SetPlayers("3");
+            Tap("button3");
+            Tap("radioButton1");
+            Tap("button5");
+            Tap("button3");
+            Tap("radioButton2");
+            Tap("button3");
+            Assert.Matches("^Player [123]'s turn$", Named<TextBlock>("textBlock1").Text);
+            Assert.Equal(string.Empty, Named<TextBlock>("textBlock3").Text);
+            Assert.False(Named<RadioButton>("radioButton2").IsChecked);
+            AssertTurnOpen(true);
+        }
+
+        [Fact]
+        public void ShowGivesATruthOrADareAndEndsTheTurn()
+        {
+            SetPlayers("3");
+            Tap("button3");
+            Tap("radioButton1");
+            Tap("button5");
+            // Every truth is a question; no dare is.
+            Assert.Contains("?", Named<TextBlock>("textBlock3").Text);
+            Assert.Equal(string.Empty, Named<TextBlock>("textBlock1").Text);
+            AssertTurnOpen(false);
+            Tap("button3");
+            Tap("radioButton2");
+            Tap("button5");
+            Assert.DoesNotContain("?", Named<TextBlock>("textBlock3").Text);
+            Assert.NotEqual(string.Empty, Named<TextBlock>("textBlock3").Text);
+        }
+
+        [Fact]
+        public void ResetTakesANewCount()
+        {
+            SetPlayers("3");
+            Tap("button4");
+            Assert.False(Named<TextBox>("textBox1").IsReadOnly);
+            Assert.Equal(string.Empty, Named<TextBox>("textBox1").Text);
+            Assert.False(Named<Button>("button3").IsEnabled);
+            SetPlayers("1");
+            Tap("button3");
+            Assert.Equal("Player 1's turn", Named<TextBlock>("textBlock1").Text);
+        }
+
+        [Fact]
+        public void AboutAndHelpShowTheirMessages()
+        {
+            Assert.Contains("Version : 1.1", Tap("button2"));
+            Assert.Matches("(?s)SET.*Play.*Show.*RESET", Tap("button6"));
+        }
+
+        [Fact]
+        public void ThePageTakesOnlyWhatAPlayerMayDo()
+        {
+            Tap("button3");
+            Assert.Equal(string.Empty, Named<TextBlock>("textBlock1").Text);
+            SetPlayers("3");
+            Named<TextBox>("textBox1").Type("5");
+            Assert.Equal("3", Named<TextBox>("textBox1").Text);
+            Tap("radioButton1");
+            Tap("radioButton2");
+            Assert.False(Named<RadioButton>("radioButton1").IsChecked);
+            Assert.True(Named<RadioButton>("radioButton2").IsChecked);
         }
     }
 }

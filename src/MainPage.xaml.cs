@@ -401,9 +401,10 @@ namespace TruthorDare_1._1
             if(radioButton1.IsChecked!=true && radioButton2.IsChecked!= true)
             {
                 MessageBox.Show("Please Select Truth or Dare");
+                // The turn stands as it was, so the player can choose and press Show again.
+                return;
             }
-            // The reset runs even when nothing was chosen. After the message, Show and the choices
-            // are disabled, so the player has to press Play again, which draws a new player.
+            // A question was shown: the turn ends, and Show and the choices wait for Play.
             radioButton1.IsChecked = false;
             radioButton2.IsChecked = false;
             textBlock1.Text = string.Empty;

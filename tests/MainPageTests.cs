@@ -118,6 +118,20 @@ namespace TruthorDare.Tests
         }
 
         [Fact]
+        public void ShowWithNothingChosenKeepsTheTurn()
+        {
+            SetPlayers("3");
+            Tap("button3");
+            var turn = Named<TextBlock>("textBlock1").Text;
+            Assert.Equal("Please Select Truth or Dare" + Environment.NewLine, Tap("button5"));
+            Assert.Equal(turn, Named<TextBlock>("textBlock1").Text);
+            AssertTurnOpen(true);
+            Tap("radioButton1");
+            Tap("button5");
+            Assert.Contains("?", Named<TextBlock>("textBlock3").Text);
+        }
+
+        [Fact]
         public void ResetTakesANewCount()
         {
             SetPlayers("3");

@@ -79,11 +79,7 @@ namespace System.Windows
                 else if (type.GetEvent(name) is EventInfo handled)
                     handled.AddEventHandler(target, Delegate.CreateDelegate(handled.EventHandlerType, component, value));
                 else if (type.GetProperty(name) is PropertyInfo property && property.CanWrite)
-                {
-                    var valueType = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
-                    property.SetValue(target, valueType.IsEnum ? Enum.Parse(valueType, value)
-                        : Convert.ChangeType(value, valueType, CultureInfo.InvariantCulture));
-                }
+                    property.SetValue(target, Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture));
             }
             foreach (var child in xaml.Elements())
             {
@@ -117,7 +113,7 @@ namespace System.Windows
             return element;
         }
 
-        // "clr-namespace:Namespace;assembly=Assembly", or the presentation namespace of this stand-in.
+        // "clr-namespace:Namespace;assembly=Assembly", or the presentation namespace: this stand-in's controls.
         static Type ElementType(XName name)
         {
             if (name.NamespaceName.StartsWith("clr-namespace:"))
@@ -125,8 +121,7 @@ namespace System.Windows
                 var parts = name.NamespaceName.Substring("clr-namespace:".Length).Split(";assembly=");
                 return Type.GetType(parts[0] + "." + name.LocalName + ", " + parts[1]);
             }
-            var assembly = typeof(Application).Assembly;
-            return assembly.GetType("System.Windows.Controls." + name.LocalName) ?? assembly.GetType("System.Windows." + name.LocalName);
+            return typeof(Application).Assembly.GetType("System.Windows.Controls." + name.LocalName);
         }
     }
 

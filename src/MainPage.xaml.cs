@@ -87,9 +87,9 @@ namespace TruthorDare_1._1
         /// </summary>
         private void button3_Click(object sender, RoutedEventArgs e)
         {
-             // The upper bound is exclusive, so noplay + 1 makes player noplay reachable. With
-             // noplay = 4 the result is 1 to 4.
-             int no = RandomNumber(1,(noplay+1));
+             // The upper bound is exclusive, so drawing 0 to noplay - 1 and adding 1 makes player
+             // noplay reachable without overflowing at int.MaxValue. With noplay = 4 the result is 1 to 4.
+             int no = RandomNumber(0,noplay)+1;
              textBlock1.Text = "Player " + no + "'s turn";
              radioButton1.IsChecked = false;
              radioButton2.IsChecked = false;

@@ -97,6 +97,11 @@ namespace TruthorDare.Tests
             Assert.Equal(string.Empty, Named<TextBlock>("textBlock3").Text);
             Assert.False(Named<RadioButton>("radioButton2").IsChecked);
             AssertTurnOpen(true);
+            // The largest count SET takes draws a player too.
+            Tap("button4");
+            SetPlayers(int.MaxValue.ToString());
+            Tap("button3");
+            Assert.Matches("^Player [0-9]+'s turn$", Named<TextBlock>("textBlock1").Text);
         }
 
         [Fact]

@@ -44,7 +44,7 @@ namespace TruthorDare_1._1
                 textBox1.IsReadOnly = true;
                 button3.IsEnabled = true;
             }
-             catch(Exception ex)
+             catch(Exception)
              {
                  MessageBox.Show("Please enter a valid number ");
              }

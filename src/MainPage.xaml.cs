@@ -89,8 +89,8 @@ namespace TruthorDare_1._1
         {
              // The upper bound is exclusive, so drawing 0 to noplay - 1 and adding 1 makes player
              // noplay reachable without overflowing at int.MaxValue. With noplay = 4 the result is 1 to 4.
-             int no = RandomNumber(0,noplay)+1;
-             textBlock1.Text = "Player " + no + "'s turn";
+             int player = RandomNumber(0,noplay)+1;
+             textBlock1.Text = "Player " + player + "'s turn";
              radioButton1.IsChecked = false;
              radioButton2.IsChecked = false;
              button5.IsEnabled = true;
@@ -252,7 +252,7 @@ namespace TruthorDare_1._1
 
     };
 
-            // Dare is indexed 0 to 60 below (num2 - 70), so it must hold at least 61 entries.
+            // Dare is indexed 0 to 60 below (dareNumber - 70), so it must hold at least 61 entries.
             string[] Dare = {
         "Sit on the lap of the person on your right for the rest of the game!"
                                ,
@@ -380,21 +380,21 @@ namespace TruthorDare_1._1
 
 };
 
-            int num1,num2;
+            int truthIndex,dareNumber;
             // The radio buttons form one group, so at most one of these two branches sets the
             // text.
             if (radioButton1.IsChecked == true)
                 {
             // The upper bound is exclusive, so this gives 0 to 69, which are valid Truths indexes.
-            num1 = RandomNumber(0, 70);
-                textBlock3.Text = Truths[num1];
+            truthIndex = RandomNumber(0, 70);
+                textBlock3.Text = Truths[truthIndex];
                 }
             if (radioButton2.IsChecked == true)
                 {
             // This gives 70 to 130. Subtracting 70 maps it to Dare indexes 0 to 60, for example
             // 130 becomes 60.
-            num2 = RandomNumber(70, 131);
-                textBlock3.Text = Dare[num2 - 70];
+            dareNumber = RandomNumber(70, 131);
+                textBlock3.Text = Dare[dareNumber - 70];
                 }
             // IsChecked is a bool?, so the comparison is against true and not a plain negation; a
             // null state counts as unchecked.
